@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Door : MonoBehaviour
+{
+    public GameObject porta;
+
+    public void OpenDoor()
+    {
+
+    }
+}
