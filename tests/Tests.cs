@@ -1,0 +1,68 @@
+using UnityEngine;
+using Xunit;
+
+public class Tests : Level
+{
+    static float Step(Component c, float x, float z)
+    {
+        c.transform.position = new(x, 0, z);
+        Engine.Frames(1);
+        return c.transform.position.x + c.transform.position.z;
+    }
+
+    [Fact]
+    public void CameraGlidesAndTimerRuns()
+    {
+        Assert.Equal(0.5f, Step(Camera.main, 0, 0), 4);
+        Assert.Equal(Time.time.ToString("F2"), gameMan.elapsedTime.text);
+    }
+
+    [Fact]
+    public void PlayThroughOpensDoors1And2()
+    {
+        Play();
+        Assert.False(title.door.activeSelf || title.GetComponent<BoxCollider>().enabled || key.door.activeSelf);
+    }
+
+    [Fact]
+    public void LanternsBurstUntilTheKeyAppears()
+    {
+        gameMan.rooms[1].SetActive(true);
+        Hit(lanterns[0], gameMan);
+        foreach (var lantern in lanterns)
+        {
+            Assert.False(key.gameObject.activeSelf);
+            Hit(lantern, ground);
+            Assert.True(lantern.childObject.GetComponent<Animator>().enabled && !lantern.GetComponent<MeshRenderer>().enabled);
+            Engine.Frames(45);
+            Assert.DoesNotContain(lantern.gameObject, Engine.scene);
+        }
+        Engine.Frames(1);
+        Hit(key, ground);
+        Assert.True(key.gameObject.activeSelf && key.door.activeSelf && room2.destroyedCount == 3);
+    }
+
+    [Fact]
+    public void Room8Blackout()
+    {
+        gameMan.rooms[7].SetActive(true);
+        Engine.Frames(151);
+        Assert.False(room8.directionalLight.enabled || room8.bgMusic.isPlaying || RenderSettings.ambientIntensity > 0);
+        Engine.Frames(714);
+        Assert.True(room8.directionalLight.enabled && room8.door.activeSelf);
+        Engine.Frames(1);
+        Assert.False(room8.door.activeSelf);
+    }
+
+    [Fact]
+    public void BatGhostAndViewMoveAndTurn()
+    {
+        Assert.Equal(-0.1f, Step(bat, 0, 0), 4);
+        Assert.Equal(-6.4f, Step(bat, 0, -6.5f), 4);
+        Assert.Equal(1.9f, Step(ghost, 2, 0), 4);
+        Assert.Equal(-1.95f, Step(ghost, -2.05f, 0), 4);
+        scroll.speedSlider.value = 2;
+        Assert.Equal(-0.04f, Step(scroll, 0, 0), 4);
+        Assert.Equal(0, Step(scroll, 112.5f, 0));
+    }
+}
