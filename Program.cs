@@ -82,7 +82,7 @@ public class Level
         Engine.Frames(1);
         Trigger(title, ground);
         WriteLine($"Title lands, door 1 open: {!title.door.activeSelf}");
-        gameMan.rooms[1].SetActive(true);
+        Enter();
         foreach (var lantern in lanterns)
         {
             Hit(lantern, ground);
@@ -92,7 +92,19 @@ public class Level
         Hit(key, gameMan);
         WriteLine($"Key touched, door 2 open: {!key.door.activeSelf}");
         scroll.speedSlider.value = 3;
+        while (gameMan.currentRoom < 7)
+            Enter();
+        while (room8.door.activeSelf)
+            Engine.Frames(1);
+        door.OpenDoor();
+        WriteLine($"Blackout over at {Time.time:F2} s, door 8 open: {!room8.door.activeSelf}. OpenDoor, porta open: {!door.porta.activeSelf}");
+        WriteLine($"Timer {gameMan.elapsedTime.text}, bat z {bat.transform.position.z:F2}, ghost x {ghost.transform.position.x:F2}, view x {scroll.transform.position.x:F2} at speed {scroll.moveSpeed}");
+    }
+
+    void Enter()
+    {
+        Trigger(gameMan, enterRoom);
         Engine.Frames(50);
-        WriteLine($"Timer {gameMan.elapsedTime.text}, camera x {Camera.main.transform.position.x:F2}, bat z {bat.transform.position.z:F2}, ghost x {ghost.transform.position.x:F2}, view x {scroll.transform.position.x:F2} at speed {scroll.moveSpeed}");
+        WriteLine($"Room {gameMan.currentRoom + 1}: camera x {Camera.main.transform.position.x:F2}, dark: {RenderSettings.ambientIntensity == 0}");
     }
 }

@@ -11,23 +11,27 @@ public class Tests : Level
     }
 
     [Fact]
-    public void CameraGlidesAndTimerRuns()
+    public void CameraGlidesToTheRoomEntered()
     {
         Assert.Equal(0.5f, Step(Camera.main, 0, 0), 4);
         Assert.Equal(Time.time.ToString("F2"), gameMan.elapsedTime.text);
+        Trigger(gameMan, ground);
+        Trigger(gameMan, enterRoom);
+        Assert.True(gameMan.currentRoom == 1 && gameMan.rooms[1].activeSelf);
+        Assert.Equal(1.5f, Step(Camera.main, 0, 0), 4);
     }
 
     [Fact]
-    public void PlayThroughOpensDoors1And2()
+    public void PlayThroughOpensEveryDoor()
     {
         Play();
-        Assert.False(title.door.activeSelf || title.GetComponent<BoxCollider>().enabled || key.door.activeSelf);
+        Assert.False(title.door.activeSelf || title.GetComponent<BoxCollider>().enabled || key.door.activeSelf || room8.door.activeSelf || door.porta.activeSelf);
     }
 
     [Fact]
     public void LanternsBurstUntilTheKeyAppears()
     {
-        gameMan.rooms[1].SetActive(true);
+        Trigger(gameMan, enterRoom);
         Hit(lanterns[0], gameMan);
         foreach (var lantern in lanterns)
         {
@@ -43,9 +47,14 @@ public class Tests : Level
     }
 
     [Fact]
-    public void Room8Blackout()
+    public void Room8BlackoutOnEntering()
     {
-        gameMan.rooms[7].SetActive(true);
+        while (gameMan.currentRoom < 7)
+        {
+            Engine.Frames(1);
+            Assert.Equal(1, RenderSettings.ambientIntensity);
+            Trigger(gameMan, enterRoom);
+        }
         Engine.Frames(151);
         Assert.False(room8.directionalLight.enabled || room8.bgMusic.isPlaying || RenderSettings.ambientIntensity > 0);
         Engine.Frames(714);

@@ -6,6 +6,6 @@ public class Door : MonoBehaviour
 
     public void OpenDoor()
     {
-
+        porta.SetActive(false);
     }
 }

@@ -26,7 +26,8 @@ public class GameMan : MonoBehaviour
     {
         if (col.CompareTag("EnterRoom"))
         {
-
+            currentRoom++;
+            rooms[currentRoom].SetActive(true);
         }
     }
 }
