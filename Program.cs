@@ -92,13 +92,12 @@ public class Level
         Hit(key, gameMan);
         WriteLine($"Key touched, door 2 open: {!key.door.activeSelf}");
         scroll.speedSlider.value = 3;
-        while (gameMan.currentRoom < 7)
+        for (int i = 3; i <= 8; i++)
             Enter();
-        while (room8.door.activeSelf)
-            Engine.Frames(1);
+        Engine.Frames(900);
         door.OpenDoor();
-        WriteLine($"Blackout over at {Time.time:F2} s, door 8 open: {!room8.door.activeSelf}. OpenDoor, porta open: {!door.porta.activeSelf}");
-        WriteLine($"Timer {gameMan.elapsedTime.text}, bat z {bat.transform.position.z:F2}, ghost x {ghost.transform.position.x:F2}, view x {scroll.transform.position.x:F2} at speed {scroll.moveSpeed}");
+        WriteLine($"Timer {gameMan.elapsedTime.text}: light on: {room8.directionalLight.enabled}, door 8 open: {!room8.door.activeSelf}, porta open: {!door.porta.activeSelf}");
+        WriteLine($"Bat z {bat.transform.position.z:F2}, ghost x {ghost.transform.position.x:F2}, view x {scroll.transform.position.x:F2} at speed {scroll.moveSpeed}");
     }
 
     void Enter()

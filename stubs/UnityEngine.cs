@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, not Unity: no physics or rendering.
+// A plain stand-in for the Unity engine: no physics or rendering.
 using System.Collections;
 using System.Reflection;
 

@@ -38,10 +38,11 @@ public class Tests : Level
             Assert.False(key.gameObject.activeSelf);
             Hit(lantern, ground);
             Assert.True(lantern.childObject.GetComponent<Animator>().enabled && !lantern.GetComponent<MeshRenderer>().enabled);
-            Engine.Frames(45);
+            Engine.Frames(44);
+            Assert.Contains(lantern.gameObject, Engine.scene);
+            Engine.Frames(2);
             Assert.DoesNotContain(lantern.gameObject, Engine.scene);
         }
-        Engine.Frames(1);
         Hit(key, ground);
         Assert.True(key.gameObject.activeSelf && key.door.activeSelf && room2.destroyedCount == 3);
     }
@@ -49,7 +50,7 @@ public class Tests : Level
     [Fact]
     public void Room8BlackoutOnEntering()
     {
-        while (gameMan.currentRoom < 7)
+        for (int i = 1; i < 8; i++)
         {
             Engine.Frames(1);
             Assert.Equal(1, RenderSettings.ambientIntensity);
