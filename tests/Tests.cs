@@ -56,6 +56,7 @@ public class Tests : Level
             Assert.Equal(1, RenderSettings.ambientIntensity);
             Trigger(gameMan, enterRoom);
         }
+        Trigger(gameMan, enterRoom);
         Engine.Frames(151);
         Assert.False(room8.directionalLight.enabled || room8.bgMusic.isPlaying || RenderSettings.ambientIntensity > 0);
         Engine.Frames(714);

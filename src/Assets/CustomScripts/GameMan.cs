@@ -24,7 +24,7 @@ public class GameMan : MonoBehaviour
 
     private void OnTriggerEnter(Collider col)
     {
-        if (col.CompareTag("EnterRoom"))
+        if (col.CompareTag("EnterRoom") && currentRoom < rooms.Count - 1)
         {
             currentRoom++;
             rooms[currentRoom].SetActive(true);
