@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class Bat : MonoBehaviour
 {
-    float zPos = 0.1f;
+    float step = 0.1f;
 
     void FixedUpdate()
     {
         if (this.transform.position.z >= 0)
-            zPos = -zPos;
+            step = -step;
 
         if (this.transform.position.z <= -6.5)
-            zPos = -zPos;
+            step = -step;
 
-        this.transform.position = new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z + zPos);
+        this.transform.position = new Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z + step);
     }
 }

@@ -2,20 +2,20 @@ using UnityEngine;
 
 public class Ghost : MonoBehaviour
 {
-    float xPos = 0.1f;
+    float step = 0.1f;
     public float xPosLeft, xPosRight;
 
     void FixedUpdate()
     {
         if (this.transform.position.x >= xPosRight)
-            xPos = -xPos;
+            step = -step;
 
         if (this.transform.position.x < xPosLeft)
-            xPos = -xPos;
+            step = -step;
 
-        this.transform.position = new Vector3(this.transform.position.x+xPos, this.transform.position.y, this.transform.position.z);
+        this.transform.position = new Vector3(this.transform.position.x+step, this.transform.position.y, this.transform.position.z);
 
-        print(xPos);
+        print(step);
 
     }
 }
